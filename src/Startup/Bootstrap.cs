@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Microsoft.Extensions.DependencyInjection;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using AssistantTax;
+using AssistantTax.Dto;
+
+namespace Startup
+{
+    internal static class Bootstrap
+    {
+        /// <summary>
+        ///  The main entry point for the application.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        [STAThread]
+        static void Main(string[] args)
+        {
+            AppDomain.CurrentDomain.UnhandledException += OnUnhandledException;
+            Application.ThreadException += OnThreadException;
+
+            AssistantTaxDataBaseDto databaseDto = new AssistantTaxDataBaseDto();
+
+            string encryptedData = "";
+
+            if (args != null && args.Length > 0)
+            {
+                // Only the last argument is read, so any earlier arguments are ignored.
+                encryptedData = args.Last();
+            }
+
+            // Decrypt also runs when no argument was passed, on the empty string.
+            encryptedData = StringCipher.Decrypt(encryptedData);
+            if (string.IsNullOrEmpty(encryptedData) == false)
+            {
+                databaseDto = JsonConvert.DeserializeObject<AssistantTaxDataBaseDto>(encryptedData);
+            }
+            else
+            {
+                MessageBox.Show(Initializer.xASSkaoxRU((0 - 1804699576) ^ -1804706320));
+            }
+
+            // DeserializeObject can return null, for example for the JSON text "null". Without a
+            // positive UserID, Main returns without opening a window and the process ends.
+            if (databaseDto != null && databaseDto.UserID > 0)
+            {
+                // This must run before the main form is created.
+                ApplicationConfiguration.Initialize();
+                Application.Run(new AssistantTax.FrmMain(databaseDto));
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static IServiceCollection ConfigureServices(IServiceCollection services)
+        {
+            return null;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
+        {
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static void OnThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+
+        }
+    }
+}
