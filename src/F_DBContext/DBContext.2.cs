@@ -2,12 +2,13 @@ using AssistantTax.Domain;
 using AssistantTax.Domain.F_factor;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 
 namespace AssistantTax.F_DBContext;
 
-public class DBContext : DbContext
+public partial class DBContext : DbContext
 {
-    public DBContext(string connectionString) : base(GetOptions(connectionString))
+    public DBContext(string connectionString) : base(BuildOptions(connectionString))
     {
     }
 
@@ -26,7 +27,7 @@ public class DBContext : DbContext
     #endregion
     private static DbContextOptions GetOptions(string connectionString)
     {
-        return SqlServerDbContextOptionsExtensions.UseSqlServer(new DbContextOptionsBuilder(), connectionString).Options;
+        return NpgsqlDbContextOptionsExtensions.UseNpgsql(new DbContextOptionsBuilder(), connectionString).Options;
     }
     
     #region :: ModelBuilder..
@@ -45,9 +46,36 @@ public class DBContext : DbContext
         modelBuilder.Entity<Factor>().HasKey(z => new { z.kh_for , z.factor , z.radif });
 
         #endregion
-        modelBuilder.Entity<FactorHeader>().ToTable(tb => tb.HasTrigger("UpdateTrigger_FactorHeader"));
 
+        //--------- extend max length of type nvarchar(max)-----------
+        modelBuilder.Entity<FactorHeader>(tb =>
+        {
+            // The database rejects saves whose text exceeds these lengths, and changing a limit
+            // changes the column schema.
+            tb.Property(pt => pt.Inn).HasMaxLength(50);
+            tb.Property(pt => pt.Inp).HasMaxLength(200);
+            tb.Property(pt => pt.Ins).HasMaxLength(200);
+            tb.Property(pt => pt.Inty).HasMaxLength(200);
+            tb.Property(pt => pt.Inno).HasMaxLength(200);
+            tb.Property(pt => pt.Irtaxid).HasMaxLength(200);
+        });
 
+        modelBuilder.Entity<CnfTax>().HasKey(p => p.ID);
+
+        // Each header has at most one tax-authority submission record.
+        modelBuilder.Entity<FactorHeader>().HasOne(p => p.FactorHeaderGovTax_1)
+            .WithOne(p => p.FactorHeader)
+            .HasForeignKey<FactorHeaderGovTax>(p => new { p.kh_for, p.factor });
+        modelBuilder.Entity<FactorHeaderGovTax>().HasOne(p => p.ParentFactorHeaderGovTax).WithMany()
+            .HasForeignKey(p => p.ParentFactorHeaderGovTaxID);
+        modelBuilder.Entity<Factor>().HasOne(p => p.Factorheader).WithMany()
+            .HasForeignKey(p => new { p.kh_for, p.factor });
+        modelBuilder.Entity<Anbar>().HasOne(p => p.goodsunit).WithMany(p => p.Anbar)
+            .HasForeignKey(p => p.GoodsUnit_ID);
+
+        // The converter writes member names, so the default is stored as the name of هیچکدام.
+        modelBuilder.Entity<FactorHeaderGovTax>().Property(p => p.Insr).HasConversion(new EnumToStringConverter<EnGovTaxInsr>())
+            .HasDefaultValue(EnGovTaxInsr.هیچکدام);
     }
 
 

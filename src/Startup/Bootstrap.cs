@@ -7,6 +7,12 @@ using System.Runtime.CompilerServices;
 using System.Threading;
 using AssistantTax;
 using AssistantTax.Dto;
+using AssistantTax.Domain;
+using AssistantTax.Domain.F_factor;
+using AssistantTax.F_DBContext.F_CnfTax;
+using AssistantTax.F_DBContext.F_Invoice;
+using AutoMapper;
+using TaxCollectData.Library.Dto.Content.Contract.Body;
 
 namespace Startup
 {
@@ -56,19 +62,37 @@ namespace Startup
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static IServiceCollection ConfigureServices(IServiceCollection services)
         {
-            return null;
+            var mapper = new MapperConfiguration(cfg =>
+            {
+                cfg.CreateMap<CnfTax, CnfTaxDto>();
+                cfg.CreateMap<InvoiceDtoService.clsViewInvoiceBody, InvoiceBodyDto>().ForMember(d => d.mu, o => o.MapFrom(s => s.UnitID));
+                cfg.CreateMap<FactorHeaderGovTax, clsViewReportTax>();
+            }).CreateMapper();
+            services.AddSingleton(mapper);
+            services.AddTransient<CnfTaxService>();
+            services.AddTransient<InvoiceService>();
+            services.AddTransient<InvoiceDtoService>();
+            return services;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
-
+            ShowError(e.ExceptionObject as Exception);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void OnThreadException(object sender, ThreadExceptionEventArgs e)
         {
+            ShowError(e.Exception);
+        }
 
+        /// <summary>
+        /// نمایش خطا به کاربر، با علت اصلی آن
+        /// </summary>
+        static void ShowError(Exception exception)
+        {
+            MessageBox.Show(exception?.GetBaseException().Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using AssistantTax.Domain.F_factor.Common;
 
 namespace AssistantTax.Domain.F_factor
 {

@@ -80,4 +80,18 @@ public class FactorHeader
     public string? NumberKotaz { get; set; }
 
     public string? DateKotaz { get; set; }
+
+    public string? Inn { get; set; }
+
+    public string? Inp { get; set; }
+
+    public string? Ins { get; set; }
+
+    public string? Inty { get; set; }
+
+    public string? Inno { get; set; }
+
+    public string? Irtaxid { get; set; }
+
+    public virtual FactorHeaderGovTax FactorHeaderGovTax_1 { get; set; }
 }

@@ -1,4 +1,5 @@
 using System;
+using AssistantTax.F_DBContext;
 
 namespace AssistantTax.Domain.F_factor
 {
@@ -31,6 +32,8 @@ namespace AssistantTax.Domain.F_factor
         public decimal TaxeSerial { get; set; }
         public string TaxBillParentID { get; set; }
         public string CustomDateTime { get; set; }
+        public EnGovTaxInsr Insr { get; set; }
+        public virtual FactorHeader FactorHeader { get; set; }
 
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using AutoMapper;
+using Microsoft.EntityFrameworkCore;
 
 namespace AssistantTax.F_DBContext.F_CnfTax
 {
@@ -10,12 +11,13 @@ namespace AssistantTax.F_DBContext.F_CnfTax
     public class CnfTaxService
     {
 
-
+        readonly DBContext _context;
         readonly IMapper _mapper;
 
         public CnfTaxService(DBContext context, AutoMapper.IMapper mapper)
         {
-
+            _context = context;
+            _mapper = mapper;
         }
 
         /// <summary>
@@ -23,7 +25,7 @@ namespace AssistantTax.F_DBContext.F_CnfTax
         /// </summary>
         public List<CnfTaxDto> GetListCnfTaxDto()
         {
-            return null;
+            return _mapper.Map<List<CnfTaxDto>>(_context.CnfTax.AsNoTracking().OrderBy(p => p.ID).ToList());
 
         }
 
@@ -34,7 +36,7 @@ namespace AssistantTax.F_DBContext.F_CnfTax
         /// </summary>
         public decimal GetMaxTaxeSerial()
         {
-           return default;
+           return _context.CnfTax.Max(p => (decimal?)p.TaxeSerial) ?? 0;
 
         }
 

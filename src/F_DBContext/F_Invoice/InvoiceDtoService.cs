@@ -1,12 +1,12 @@
-using AssistantTax.I_Utility.G_Function;
+using System.Globalization;
+using AssistantTax.Domain.F_factor;
 using AutoMapper;
 using Microsoft.EntityFrameworkCore;
 using Newtonsoft.Json;
 using TaxCollectData.Library.Dto.Content;
 using TaxCollectData.Library.Dto.Content.Contract;
 using TaxCollectData.Library.Dto.Content.Contract.Body;
-using TaxCollectData.Library.Entity.Meghdar;
-using TaxCollectData.Library.Entity.Provider;
+using TaxCollectData.Library;
 
 namespace AssistantTax.F_DBContext.F_Invoice
 
@@ -17,9 +17,11 @@ namespace AssistantTax.F_DBContext.F_Invoice
         /// Set once in the constructor and used only to map item lines.
         /// </summary>
         private readonly IMapper Mapper;
+        private readonly DBContext _context;
 
         public InvoiceDtoService(DBContext context,IMapper mapper)
         {
+            _context = context;
             Mapper = mapper;
         }
         /// <summary>
@@ -31,7 +33,7 @@ namespace AssistantTax.F_DBContext.F_Invoice
 
             var header = new InvoiceDtoService.clsViewInvoiceHeader();
             var body = new List<InvoiceDtoService.clsViewInvoiceBody>();
-            (header, body) = GetEntityHeaderInvoice(serial, factor);
+            (header, body) = GetEntityHeaderInvoice(kh_for, factor);
             // Each call returns exactly one InvoiceDto, so callers always get a list with a single
             // element.
             var retList = new List<InvoiceDto>()
@@ -63,7 +65,7 @@ namespace AssistantTax.F_DBContext.F_Invoice
                         contractID =  header.ContractID,
                         crn =  header.Crn,
                         department = header.Department,
-                        taxid=header.irtaxid,
+                        taxid=Taxid,
                         tbill = header.Tbill,
                         tinb = header.Tinb,
                         tins = header.Tins,
@@ -84,10 +86,155 @@ namespace AssistantTax.F_DBContext.F_Invoice
 
             return retList;
         }
-        private (clsViewInvoiceHeader clsViewInvoiceHeader,List<clsViewInvoiceBody> clsViewInvoiceBodies)  GetEntityHeaderInvoice(decimal a, decimal d)
+        private (clsViewInvoiceHeader clsViewInvoiceHeader,List<clsViewInvoiceBody> clsViewInvoiceBodies)  GetEntityHeaderInvoice(decimal kh_for, decimal factor)
         {
+            var view = QueryFactorHeader(_context).Single(p => p.FactorHeader.kh_for == kh_for && p.FactorHeader.factor == factor);
+            var h = view.FactorHeader;
+            var lines = _context.factor.AsNoTracking().Where(p => p.kh_for == kh_for && p.factor == factor).OrderBy(p => p.radif).ToList();
+            var codes = lines.Select(p => p.code_cala).ToList();
+            var anbars = _context.Anbar.AsNoTracking().Include(p => p.goodsunit).Where(p => codes.Contains(p.code_cala)).ToDictionary(p => p.code_cala);
+            var taxstuffIds = anbars.Values.Select(p => p.TaxStuffID).ToList();
+            var taxstuffs = _context.Taxstuff.AsNoTracking().Where(p => taxstuffIds.Contains(p.ID)).ToDictionary(p => p.ID);
+            var buyer = _context.ViewHesab.AsNoTracking().FirstOrDefault(p => p.code == view.Code_kf);
+            var title = _context.Title.AsNoTracking().FirstOrDefault(p => p.Code == kh_for);
+            var currency = _context.CurrencyUnits.AsNoTracking().FirstOrDefault(p => p.ID == h.CurrencyUnitsID);
+            var seller = _context.cnf.AsNoTracking().FirstOrDefault();
+            var doNotSendRowsWithoutPriceAndID = _context.CnfTax.AsNoTracking().Select(p => p.DoNotSendRowsWithoutPriceAndID).FirstOrDefault() == 1;
 
-            return (new clsViewInvoiceHeader(),new List<clsViewInvoiceBody>());
+            var body = new List<clsViewInvoiceBody>();
+            foreach (var line in lines)
+            {
+                anbars.TryGetValue(line.code_cala, out var anbar);
+                if (doNotSendRowsWithoutPriceAndID && (line.price == 0 || anbar?.TaxStuffID == null))
+                    continue;
+                Taxstuff taxstuff = null;
+                if (anbar?.TaxStuffID != null)
+                    taxstuffs.TryGetValue(anbar.TaxStuffID.Value, out taxstuff);
+                var (fee, tedad) = GetInvoiceSumPriceRial(anbar?.@decimal ?? 0, (decimal)line.tedad, (decimal)line.price, currency == null ? 0 : h.ExchangeRate);
+                var row = new clsViewInvoiceBody
+                {
+                    Code_cala = line.code_cala,
+                    NameCala = anbar?.name,
+                    Sstid = anbar?.TaxStuffID?.ToString("0"),
+                    Sstt = taxstuff?.DescriptionOfID ?? anbar?.name,
+                    UnitID = anbar?.goodsunit?.ID.ToString(),
+                    tedad = tedad,
+                    price = line.price,
+                    Am = (decimal)tedad,
+                    Fee = fee,
+                    Dis = line.takkh,
+                    Vra = taxstuff?.Vat ?? 0,
+                    odam = line.avarez,
+                    Nw = line.NetWeight,
+                    Ssrv = line.RialValue,
+                    Sscv = line.CurrencyValue,
+                    CurrencyValue = line.CurrencyValue,
+                    RialValue = line.RialValue,
+                    NetWeight = line.NetWeight,
+                    Cut = currency?.NumericCode,
+                    Exr = currency == null ? null : h.ExchangeRate,
+                    N_factor = title?.N_factor,
+                    TypeGotr = title?.TypeGotr ?? 0,
+                    Metermokaab = title?.Metermokaab ?? 0,
+                    Mem4 = line.mem4,
+                    IDHag = line.IDHag,
+                };
+                row.Prdis = row.Am.Value * row.Fee.Value;
+                row.Adis = row.Prdis - row.Dis;
+                row.Vam = row.Adis.Value * row.Vra / 100;
+                row.Tsstam = row.Adis + row.Vam + row.odam;
+                body.Add(row);
+            }
+
+            var header = new clsViewInvoiceHeader
+            {
+                ID = $"{kh_for}-{factor}",
+                Date = GetInvoiceDate(0, h.date, h.timeOutput),
+                CustomDateTime = GetInvoiceDate(1, h.date, h.timeOutput),
+                DateTimeCreate = h.DataTimeCreate,
+                DateTimeEdit = h.DataTimeEdit,
+                Inty = int.TryParse(h.Inty, out var inty) ? inty : 1,
+                Inp = int.TryParse(h.Inp, out var inp) ? inp : 1,
+                Ins = int.TryParse(h.Ins, out var ins) ? ins : 1,
+                irtaxid = h.Irtaxid,
+                Tins = seller?.CodeAgh,
+                Tinb = buyer?.CodeAgh,
+                Bid = buyer?.CodeMeli,
+                Bpc = buyer?.CodePosti,
+                CodeAgh = buyer?.CodeAgh,
+                CodeMeli = buyer?.CodeMeli,
+                CodePosti = buyer?.CodePosti,
+                TypeTasvieh = h.TypeTasvieh,
+                MablagBedBes = h.MablagBedBes,
+                MablagNaghd = h.MablagNaghd,
+                Cap = h.MablagNaghd,
+                Insp = h.MablagBedBes,
+                CurrencyUnitsID = h.CurrencyUnitsID,
+                NumericCode = currency?.NumericCode,
+                ExchangeRate = h.ExchangeRate,
+                NumberKotaz = h.NumberKotaz,
+                DateKotaz = h.DateKotaz,
+                FactorHeaderGovTaxID = view.FactorHeaderGovTax?.ID ?? 0,
+                ParentTaxID = view.FactorHeaderGovTax?.TaxBillID,
+                Tprdis = body.Sum(p => p.Prdis),
+                Tdis = body.Sum(p => p.Dis),
+                Tadis = body.Sum(p => p.Adis ?? 0),
+                Tvam = body.Sum(p => p.Vam),
+                Todam = body.Sum(p => p.odam),
+                Tvop = body.Sum(p => p.Vop),
+                tonw = body.Sum(p => p.Nw),
+                Torv = body.Sum(p => p.Ssrv),
+                Tocv = body.Sum(p => p.Sscv),
+            };
+            header.DateTimeFactor = ToDateTime(h.date);
+            header.Indatim = new DateTimeOffset(header.DateTimeFactor + h.DataTimeCreate.TimeOfDay).ToUnixTimeMilliseconds();
+            header.Indati2m = new DateTimeOffset(h.DataTimeCreate).ToUnixTimeMilliseconds();
+            header.Tbill = header.Tadis + header.Tvam + header.Todam;
+            return (header, body);
+        }
+
+        /// <summary>
+        /// سرآیند فاکتور با خریدار (کد حساب ردیف اول)، نام عملیات و رکورد ارسال آن به سامانه مودیان
+        /// </summary>
+        internal static IQueryable<clsViewFactorHeader> QueryFactorHeader(DBContext context)
+        {
+            return from h in context.FactorHeader.AsNoTracking()
+                   let code_kf = context.factor.Where(f => f.kh_for == h.kh_for && f.factor == h.factor).OrderBy(f => f.radif).Select(f => f.code_kf).FirstOrDefault()
+                   orderby h.kh_for, h.factor
+                   select new clsViewFactorHeader
+                   {
+                       FactorHeader = h,
+                       Code_kf = code_kf,
+                       OnvanCode_kf = context.ViewHesab.Where(v => v.code == code_kf).Select(v => v.onvan).FirstOrDefault(),
+                       NameTitle = context.Title.Where(t => t.Code == h.kh_for).Select(t => t.Name).FirstOrDefault(),
+                       FactorHeaderGovTax = h.FactorHeaderGovTax_1,
+                       ParentFactorHeaderGovTax = h.FactorHeaderGovTax_1.ParentFactorHeaderGovTax,
+                   };
+        }
+
+        /// <summary>
+        /// وضعیت ارسال: متن وضعیت، پاسخ سامانه (SUCCESS / FAILED) و پیام‌های آن
+        /// </summary>
+        internal static (string StrStatus, string Status, string InquiryGov) GetSendState(FactorHeaderGovTax row)
+        {
+            var answer = row?.TaxBillStatus == null ? null : JsonConvert.DeserializeObject<InquiryResult>(row.TaxBillStatus);
+            var strStatus = row?.TaxBillSendState switch
+            {
+                null => "ارسال نشده",
+                1 => "ارسال شده، در انتظار استعلام",
+                2 => "پذیرفته شده",
+                _ => "رد شده",
+            };
+            return (strStatus, answer?.status, answer == null ? null : string.Join(" | ", answer.messages));
+        }
+
+        /// <summary>
+        /// تاریخ شمسی (yyyy/MM/dd) به DateTime
+        /// </summary>
+        internal static DateTime ToDateTime(string date)
+        {
+            var parts = date.Split('/').Select(int.Parse).ToArray();
+            return new PersianCalendar().ToDateTime(parts[0], parts[1], parts[2], 0, 0, 0, 0);
         }
         #region Relation By GovTax
         #region Get Status
@@ -96,21 +243,71 @@ namespace AssistantTax.F_DBContext.F_Invoice
         /// </summary>
         public List<clsViewSendInvoice> GetListViewSendInvoice()
         {
-            return null;
+            return QueryFactorHeader(_context).Where(p => p.FactorHeaderGovTax != null).AsEnumerable().Select(r =>
+            {
+                var (strStatus, status, inquiryGov) = GetSendState(r.FactorHeaderGovTax);
+                return new clsViewSendInvoice
+                {
+                    DataTimeEdit = r.FactorHeader.DataTimeEdit,
+                    DateTimeCreate = r.FactorHeader.DataTimeCreate,
+                    DateTimeFactor = ToDateTime(r.FactorHeader.date),
+                    FactorHeadreDate = r.FactorHeader.date,
+                    factor = r.FactorHeader.factor,
+                    kh_for = r.FactorHeader.kh_for,
+                    NameTitle = r.NameTitle,
+                    Code_kf = r.Code_kf,
+                    OnvanCode_kf = r.OnvanCode_kf,
+                    Inty = r.FactorHeaderGovTax.TaxBillType,
+                    Inp = r.FactorHeaderGovTax.TaxBillPattern,
+                    Ins = r.FactorHeaderGovTax.TaxBillSubject,
+                    HasParentGovTax = r.ParentFactorHeaderGovTax != null,
+                    ParentTaxBillID = r.ParentFactorHeaderGovTax?.TaxBillID,
+                    ParentTaxeSerial = r.ParentFactorHeaderGovTax?.TaxeSerial ?? 0,
+                    ParentTaxBillStatus = r.ParentFactorHeaderGovTax?.TaxBillStatus,
+                    InquiryGov = inquiryGov,
+                    StrStatus = strStatus,
+                    Status = status,
+                    GovTaxUID = r.FactorHeaderGovTax.TaxBillUID,
+                    FactorHeaderGovTaxID = r.FactorHeaderGovTax.ID,
+                    GovTaxReferenceNumber = r.FactorHeaderGovTax.TaxBillReferenceNumber,
+                    CustomDateTime = r.FactorHeaderGovTax.CustomDateTime,
+                };
+            }).ToList();
         }
         #endregion
         #endregion
         #region Private function
+        /// <summary>
+        /// متن تاریخ صورتحساب: تاریخ شمسی d به صورت yyyy/MM/dd، و با a = 1 همراه با ساعت f
+        /// </summary>
         private string GetInvoiceDate(int a,string d,string f)
         {
-            return null;
+            var date = ToDateTime(d);
+            var pc = new PersianCalendar();
+            var text = $"{pc.GetYear(date):0000}/{pc.GetMonth(date):00}/{pc.GetDayOfMonth(date):00}";
+            return a == 1 && !string.IsNullOrWhiteSpace(f) ? $"{text} {f}" : text;
         }
+        /// <summary>
+        /// فی ریالی (در فاکتور ارزی، فی f ضربدر نرخ ارز o) و مقدار d گرد شده به a رقم اعشار کالا
+        /// </summary>
         private (decimal, double) GetInvoiceSumPriceRial(int a,decimal d,decimal f,decimal o)
         {
-            return (0,0);
+            return (o > 0 ? f * o : f, (double)Math.Round(d, a));
         }
         #endregion
         #region Entity
+        /// <summary>
+        /// سرآیند فاکتور با خریدار، نام عملیات و رکورد ارسال
+        /// </summary>
+        internal class clsViewFactorHeader
+        {
+            public FactorHeader FactorHeader { get; set; }
+            public decimal Code_kf { get; set; }
+            public string OnvanCode_kf { get; set; }
+            public string NameTitle { get; set; }
+            public FactorHeaderGovTax FactorHeaderGovTax { get; set; }
+            public FactorHeaderGovTax ParentFactorHeaderGovTax { get; set; }
+        }
         /// <summary>
         /// Header view of one invoice. Its members are copied one by one into HeaderDto, so a
         /// renamed or added member must also be handled in GetListInvoiceDto.

@@ -4,11 +4,14 @@ using AssistantTax.Dto;
 using TaxCollectData.Library;
 using Newtonsoft.Json;
 using AutoMapper;
+using AssistantTax.Domain.F_factor;
+using Microsoft.EntityFrameworkCore;
 
 namespace AssistantTax.F_DBContext.F_Invoice
 {
     public class InvoiceService
     {
+        private readonly DBContext _context;
         private IMapper _mapper;
 
         /// <summary>
@@ -16,7 +19,8 @@ namespace AssistantTax.F_DBContext.F_Invoice
         /// </summary>
         public InvoiceService(DBContext context, IMapper mapper)
         {
-
+            _context = context;
+            _mapper = mapper;
         }
         #region [= مشاهده فاکتورهای ثبت شده در سمت برنامه پیگیر =]
         /// <summary>
@@ -24,9 +28,15 @@ namespace AssistantTax.F_DBContext.F_Invoice
         /// </summary>
         public List<clsViewReportTax> GetListViewReportTax(decimal kh_for, decimal factor)
         {
+            var rows = new List<FactorHeaderGovTax>();
+            var row = _context.FactorHeaderGovTax.AsNoTracking().FirstOrDefault(p => p.kh_for == kh_for && p.factor == factor);
+            // سوابق ارسال پیشین فاکتور، از راه رکورد والد
+            while (row != null)
             {
-                return null;
+                rows.Add(row);
+                row = _context.FactorHeaderGovTax.AsNoTracking().FirstOrDefault(p => p.ID == row.ParentFactorHeaderGovTaxID);
             }
+            return _mapper.Map<List<clsViewReportTax>>(rows);
         }
         #endregion
 
@@ -36,24 +46,47 @@ namespace AssistantTax.F_DBContext.F_Invoice
         /// </summary>
         public List<ViewHeadreSendInvoiceToGovTax> ViewReportTaxToList()
         {
-            return null;
+            return InvoiceDtoService.QueryFactorHeader(_context).AsEnumerable().Select(r =>
+            {
+                var (strStatus, status, inquiryGov) = InvoiceDtoService.GetSendState(r.FactorHeaderGovTax);
+                return new ViewHeadreSendInvoiceToGovTax
+                {
+                    FactorHeadreDate = r.FactorHeader.date,
+                    Date = r.FactorHeader.date,
+                    Code_kf = r.Code_kf,
+                    OnvanCode_kf = r.OnvanCode_kf,
+                    factor = r.FactorHeader.factor,
+                    kh_for = r.FactorHeader.kh_for,
+                    NameTitle = r.NameTitle,
+                    Indatim = SerialNumberNewUniqueIDFull(r.FactorHeader.date, r.FactorHeader.DataTimeCreate),
+                    Indati2m = SerialNumberNewIDFull(r.FactorHeader.DataTimeCreate),
+                    Taxid = r.FactorHeaderGovTax?.TaxBillID,
+                    GovTaxUID = r.FactorHeaderGovTax?.TaxBillUID,
+                    FactorHeaderGovTaxID = r.FactorHeaderGovTax?.ID ?? 0,
+                    StrStatus = strStatus,
+                    Status = status,
+                    InquiryGov = inquiryGov,
+                };
+            }).ToList();
         }
         #endregion
 
         /// <summary>
         /// تبدیل شماره سریال به عدد
+        /// تاریخ شمسی a (yyyy/MM/dd) با ساعت d، به میلی‌ثانیه از 1970
         /// </summary>
         private long SerialNumberNewUniqueIDFull(string a, DateTime? d)
         {
-            { return 0; }
+            return SerialNumberNewIDFull(InvoiceDtoService.ToDateTime(a) + (d?.TimeOfDay ?? TimeSpan.Zero));
         }
         /// <summary>
         /// تبدیل شماره سریال به عدد
+        /// زمان a به میلی‌ثانیه از 1970
         /// </summary>
         private long SerialNumberNewIDFull(DateTime? a)
         {
             {
-                return 0;
+                return a.HasValue ? new DateTimeOffset(a.Value).ToUnixTimeMilliseconds() : 0;
             }
         }
     }
