@@ -47,6 +47,17 @@ namespace AssistantTax.Tests
             return seen;
         }
 
+        /// <summary>
+        /// کلیک موس بر کنترل، با پیام‌های WM_LBUTTONDOWN و WM_LBUTTONUP که Mono به پنجره می‌دهد
+        /// </summary>
+        public static void Click(Control control)
+        {
+            var wndProc = typeof(NativeWindow).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Static);
+            var msg = wndProc.GetParameters()[1].ParameterType;
+            foreach (var message in new[] { 0x0201, 0x0202 })
+                wndProc.Invoke(null, new[] { control.Handle, Enum.ToObject(msg, message), (object)(IntPtr)1, (IntPtr)(5 | 5 << 16) });
+        }
+
         public static string MessageText(Form messageBox) =>
             messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(messageBox) as string;
     }

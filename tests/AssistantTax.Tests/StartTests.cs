@@ -6,7 +6,7 @@ namespace AssistantTax.Tests
 {
     public class StartTests
     {
-        static string[] Args(object dto) => new[] { "--ignored", AccountingProgram.Program.Encrypt(JsonConvert.SerializeObject(dto)) };
+        internal static string[] Args(object dto) => new[] { "--ignored", AccountingProgram.Program.Encrypt(JsonConvert.SerializeObject(dto)) };
 
         [Fact]
         public void Start_OpensMainWindowOnTheDatabaseOfTheArgument()
