@@ -32,10 +32,7 @@ namespace TaxCollectData.Library
 
         public TaxApiService(string clientId, string baseUrl, string privateKey)
         {
-            ClientId = clientId;
         }
-
-        public string ClientId { get; }
 
         /// <summary>
         /// شماره منحصر به فرد مالیاتی: شناسه حافظه، روز صدور و سریال (هگز) و یک رقم کنترل

@@ -14,6 +14,9 @@ namespace AssistantTax.Domain.F_factor
         public virtual FactorHeaderGovTax ParentFactorHeaderGovTax { get; set; }
         public decimal? kh_for { get; set; }
         public decimal? factor { get; set; }
+        /// <summary>
+        /// وضعیت ارسال: 1 ارسال شده و در انتظار استعلام، 2 پذیرفته شده (SUCCESS)، 3 رد شده (FAILED)
+        /// </summary>
         public byte TaxBillSendState { get; set; }
         public byte TaxBillType { get; set; }
         public byte TaxBillSubject { get; set; }

@@ -96,7 +96,6 @@ namespace AssistantTax.F_DBContext.F_Invoice
             var taxstuffIds = anbars.Values.Select(p => p.TaxStuffID).ToList();
             var taxstuffs = _context.Taxstuff.AsNoTracking().Where(p => taxstuffIds.Contains(p.ID)).ToDictionary(p => p.ID);
             var buyer = _context.ViewHesab.AsNoTracking().FirstOrDefault(p => p.code == view.Code_kf);
-            var title = _context.Title.AsNoTracking().FirstOrDefault(p => p.Code == kh_for);
             var currency = _context.CurrencyUnits.AsNoTracking().FirstOrDefault(p => p.ID == h.CurrencyUnitsID);
             var seller = _context.cnf.AsNoTracking().FirstOrDefault();
             var doNotSendRowsWithoutPriceAndID = _context.CnfTax.AsNoTracking().Select(p => p.DoNotSendRowsWithoutPriceAndID).FirstOrDefault() == 1;
@@ -107,19 +106,14 @@ namespace AssistantTax.F_DBContext.F_Invoice
                 anbars.TryGetValue(line.code_cala, out var anbar);
                 if (doNotSendRowsWithoutPriceAndID && (line.price == 0 || anbar?.TaxStuffID == null))
                     continue;
-                Taxstuff taxstuff = null;
-                if (anbar?.TaxStuffID != null)
-                    taxstuffs.TryGetValue(anbar.TaxStuffID.Value, out taxstuff);
+                var taxstuff = anbar?.TaxStuffID is decimal id && taxstuffs.TryGetValue(id, out var found) ? found : null;
                 var (fee, tedad) = GetInvoiceSumPriceRial(anbar?.@decimal ?? 0, (decimal)line.tedad, (decimal)line.price, currency == null ? 0 : h.ExchangeRate);
                 var row = new clsViewInvoiceBody
                 {
-                    Code_cala = line.code_cala,
-                    NameCala = anbar?.name,
                     Sstid = anbar?.TaxStuffID?.ToString("0"),
                     Sstt = taxstuff?.DescriptionOfID ?? anbar?.name,
                     UnitID = anbar?.goodsunit?.ID.ToString(),
                     tedad = tedad,
-                    price = line.price,
                     Am = (decimal)tedad,
                     Fee = fee,
                     Dis = line.takkh,
@@ -128,16 +122,8 @@ namespace AssistantTax.F_DBContext.F_Invoice
                     Nw = line.NetWeight,
                     Ssrv = line.RialValue,
                     Sscv = line.CurrencyValue,
-                    CurrencyValue = line.CurrencyValue,
-                    RialValue = line.RialValue,
-                    NetWeight = line.NetWeight,
                     Cut = currency?.NumericCode,
                     Exr = currency == null ? null : h.ExchangeRate,
-                    N_factor = title?.N_factor,
-                    TypeGotr = title?.TypeGotr ?? 0,
-                    Metermokaab = title?.Metermokaab ?? 0,
-                    Mem4 = line.mem4,
-                    IDHag = line.IDHag,
                 };
                 row.Prdis = row.Am.Value * row.Fee.Value;
                 row.Adis = row.Prdis - row.Dis;
@@ -148,40 +134,21 @@ namespace AssistantTax.F_DBContext.F_Invoice
 
             var header = new clsViewInvoiceHeader
             {
-                ID = $"{kh_for}-{factor}",
-                Date = GetInvoiceDate(0, h.date, h.timeOutput),
-                CustomDateTime = GetInvoiceDate(1, h.date, h.timeOutput),
-                DateTimeCreate = h.DataTimeCreate,
-                DateTimeEdit = h.DataTimeEdit,
+                Date = GetInvoiceDate(1, h.date, h.timeOutput),
                 Inty = int.TryParse(h.Inty, out var inty) ? inty : 1,
                 Inp = int.TryParse(h.Inp, out var inp) ? inp : 1,
                 Ins = int.TryParse(h.Ins, out var ins) ? ins : 1,
-                irtaxid = h.Irtaxid,
                 Tins = seller?.CodeAgh,
                 Tinb = buyer?.CodeAgh,
                 Bid = buyer?.CodeMeli,
                 Bpc = buyer?.CodePosti,
-                CodeAgh = buyer?.CodeAgh,
-                CodeMeli = buyer?.CodeMeli,
-                CodePosti = buyer?.CodePosti,
-                TypeTasvieh = h.TypeTasvieh,
-                MablagBedBes = h.MablagBedBes,
-                MablagNaghd = h.MablagNaghd,
                 Cap = h.MablagNaghd,
                 Insp = h.MablagBedBes,
-                CurrencyUnitsID = h.CurrencyUnitsID,
-                NumericCode = currency?.NumericCode,
-                ExchangeRate = h.ExchangeRate,
-                NumberKotaz = h.NumberKotaz,
-                DateKotaz = h.DateKotaz,
-                FactorHeaderGovTaxID = view.FactorHeaderGovTax?.ID ?? 0,
-                ParentTaxID = view.FactorHeaderGovTax?.TaxBillID,
                 Tprdis = body.Sum(p => p.Prdis),
                 Tdis = body.Sum(p => p.Dis),
                 Tadis = body.Sum(p => p.Adis ?? 0),
                 Tvam = body.Sum(p => p.Vam),
                 Todam = body.Sum(p => p.odam),
-                Tvop = body.Sum(p => p.Vop),
                 tonw = body.Sum(p => p.Nw),
                 Torv = body.Sum(p => p.Ssrv),
                 Tocv = body.Sum(p => p.Sscv),
@@ -239,7 +206,7 @@ namespace AssistantTax.F_DBContext.F_Invoice
         #region Relation By GovTax
         #region Get Status
         /// <summary>
-        /// The result can be null, so callers must check it before binding it to a grid.
+        /// فاکتورهای ارسال شده با پاسخ سامانه و رکورد والد آنها
         /// </summary>
         public List<clsViewSendInvoice> GetListViewSendInvoice()
         {
