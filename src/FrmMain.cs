@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Windows.Forms;
 using AssistantTax.Domain.F_factor;
 using AssistantTax.Dto;
@@ -116,13 +115,12 @@ namespace AssistantTax
             var api = TaxApi(Service<CnfTaxService>().GetListCnfTaxDto().First());
             var context = Service<DBContext>();
             var now = DateTime.Now;
-            var pc = new PersianCalendar();
             foreach (var row in context.FactorHeaderGovTax.Where(p => p.TaxBillSendState == 1).ToList())
             {
                 var answer = api.InquiryByReferenceNumber(row.TaxBillReferenceNumber);
                 row.TaxBillStatus = JsonConvert.SerializeObject(answer);
                 row.TaxBillSendState = (byte)(answer.status == "SUCCESS" ? 2 : 3);
-                row.TaxBillInquiryDate = $"{pc.GetYear(now):0000}/{pc.GetMonth(now):00}/{pc.GetDayOfMonth(now):00} {now:HH:mm}";
+                row.TaxBillInquiryDate = $"{InvoiceDtoService.ToShamsiDate(now)} {now:HH:mm}";
             }
             context.SaveChanges();
             ShowGrids();

@@ -203,6 +203,15 @@ namespace AssistantTax.F_DBContext.F_Invoice
             var parts = date.Split('/').Select(int.Parse).ToArray();
             return new PersianCalendar().ToDateTime(parts[0], parts[1], parts[2], 0, 0, 0, 0);
         }
+
+        /// <summary>
+        /// DateTime به تاریخ شمسی (yyyy/MM/dd)
+        /// </summary>
+        internal static string ToShamsiDate(DateTime date)
+        {
+            var pc = new PersianCalendar();
+            return $"{pc.GetYear(date):0000}/{pc.GetMonth(date):00}/{pc.GetDayOfMonth(date):00}";
+        }
         #region Relation By GovTax
         #region Get Status
         /// <summary>
@@ -249,9 +258,7 @@ namespace AssistantTax.F_DBContext.F_Invoice
         /// </summary>
         private string GetInvoiceDate(int a,string d,string f)
         {
-            var date = ToDateTime(d);
-            var pc = new PersianCalendar();
-            var text = $"{pc.GetYear(date):0000}/{pc.GetMonth(date):00}/{pc.GetDayOfMonth(date):00}";
+            var text = ToShamsiDate(ToDateTime(d));
             return a == 1 && !string.IsNullOrWhiteSpace(f) ? $"{text} {f}" : text;
         }
         /// <summary>
