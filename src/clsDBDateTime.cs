@@ -50,9 +50,9 @@ namespace AssistantTax
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime GetServerDate(DBContext _context)
         {
-            // Each row is parsed with the invariant culture. When the query yields no row,
-            // FirstOrDefault returns DateTime.MinValue instead of throwing.
-            return _context._objectContext.CreateQuery<string>("CurrentDateTime()").AsEnumerable().Select(d => DateTime.Parse(d, CultureInfo.InvariantCulture)).FirstOrDefault();
+            // CurrentDateTime() yields a date-time. When the query yields no row, FirstOrDefault
+            // returns DateTime.MinValue instead of throwing.
+            return _context._objectContext.CreateQuery<DateTime>("CurrentDateTime()").AsEnumerable().FirstOrDefault();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime GetServerDate()

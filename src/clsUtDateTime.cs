@@ -43,9 +43,9 @@ namespace AssistantTax
             "","","","","","","","","","",""
         };
         /// <summary>
-        /// لیست روزهای هفته
+        /// لیست روزهای هفته، با کلید DayOfWeek (یکشنبه = 0)
         /// </summary>
-        static Dictionary<int, string> WeekMap = new Dictionary<int, string>();
+        static Dictionary<int, string> WeekMap = GetPersianWeekDay().ToDictionary(d => (int)d.Key, d => d.Value);
         /// <summary>
         /// One timing log for the whole process. createTimeList can replace the list instance, so a
         /// list obtained from GetTimeMessage before that stops receiving new entries.
@@ -160,9 +160,9 @@ namespace AssistantTax
         {
             // && binds tighter than ||, so this is three alternatives, and the year >= 0 guard
             // applies only to the first. In C# the % of a negative number is negative or zero, so
-            // (year - 1404) % 4 is zero only for exact multiples of 4 away from 1404. Example:
-            // 1404 gives 0 % 4 == 0, 1442 % 128 == 34 and 1446 % 128 == 38, so the result is true.
-            return year >= 0 && (year + 2346) % 128 == 0 || (year - 1404) % 4 == 0 && (year + 38) % 128 != 0 && (year + 42) % 128 != 0 || (year + 84) % 128 == 0;
+            // (year - 1403) % 4 is zero only for exact multiples of 4 away from 1403. Example:
+            // 1403 gives 0 % 4 == 0, 1441 % 128 == 33 and 1445 % 128 == 37, so the result is true.
+            return year >= 0 && (year + 2346) % 128 == 0 || (year - 1403) % 4 == 0 && (year + 38) % 128 != 0 && (year + 42) % 128 != 0 || (year + 84) % 128 == 0;
         }
         /// <summary>
         /// سال کبیسه میلادی
@@ -569,7 +569,7 @@ namespace AssistantTax
             // An invalid Shamsi date gives 0, outside the 1-7 range of valid days.
             if (!clsUtDateTime.isCorrectDate(EnCalendarType.Shamsi, Date))
                 return 0;
-            return DOW(clsUtDateTime.GetDateTime(Date));
+            return DOW(clsUtDateTime.ShamsiToMiladi(Date));
         }
         /// <summary>
         /// بازگشت نام روز هفته
@@ -603,7 +603,7 @@ namespace AssistantTax
         {
             if (!clsUtDateTime.isCorrectDate(EnCalendarType.Shamsi, Date))
                 return "";
-            DateTime _date = GetDateTime(Date);
+            DateTime _date = ShamsiToMiladi(Date);
             return weekDay(_date);
         }
         /// <summary>
@@ -769,7 +769,7 @@ namespace AssistantTax
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetCurrPersianAlphaDate(EnCalendarType CalendarType)
         {
-            return GetYar(GetPersianDate(CalendarType, DateTime.Now)).ToString() + " , " + getMonthName(GetMonth(GetPersianDate(CalendarType, DateTime.Now)), false) + " , " + Tools_D_A.FormatNumber(GetDay(GetPersianDate(CalendarType, DateTime.Now)));
+            return GetYar(GetCorrectedDate(GetPersianDate(CalendarType, DateTime.Now))).ToString() + " , " + getMonthName(GetMonth(GetCorrectedDate(GetPersianDate(CalendarType, DateTime.Now))), false) + " , " + Tools_D_A.FormatNumber(GetDay(GetCorrectedDate(GetPersianDate(CalendarType, DateTime.Now))));
         }
         /// <summary>
         /// تبدیل به استاندارد تاریخ شمسی
@@ -798,12 +798,13 @@ namespace AssistantTax
             }
             _result = _result.Replace(" ", "");
 
-            if (clsUtDateTime.isCorrectDate(CalendarType, Tools_D_A.FormatNumber(GetYar(clsUtDateTime.GetPersianDate(CalendarType, DateTime.Now)), 4) + "/" + Tools_D_A.FormatNumber(GetMonth(clsUtDateTime.GetPersianDate(CalendarType, DateTime.Now)), 2) + "/" + Tools_D_A.FormatNumber(GetDay(clsUtDateTime.GetPersianDate(CalendarType, DateTime.Now))) + ""))
-                _result = ConvertString.pjskgkbv93(CalendarType, _result);
+            // A cleaned input that is a correct date is returned; anything else gives today's date.
+            if (clsUtDateTime.isCorrectDate(CalendarType, _result))
+                return ConvertString.pjskgkbv93(CalendarType, _result);
 
 
 
-            return Tools_D_A.FormatNumber(GetYar(clsUtDateTime.GetPersianDate(CalendarType, DateTime.Now)), 4) + "/" + Tools_D_A.FormatNumber(GetMonth(clsUtDateTime.GetPersianDate(CalendarType, DateTime.Now)), 2) + "/" + Tools_D_A.FormatNumber(GetDay(clsUtDateTime.GetPersianDate(CalendarType, DateTime.Now))) + "";
+            return Tools_D_A.FormatNumber(GetYar(GetCorrectedDate(clsUtDateTime.GetPersianDate(CalendarType, DateTime.Now))), 4) + "/" + Tools_D_A.FormatNumber(GetMonth(GetCorrectedDate(clsUtDateTime.GetPersianDate(CalendarType, DateTime.Now))), 2) + "/" + Tools_D_A.FormatNumber(GetDay(GetCorrectedDate(clsUtDateTime.GetPersianDate(CalendarType, DateTime.Now)))) + "";
         }
         /// <summary>
         /// تبدیل تاریخ شمسی به میلادی
@@ -1046,10 +1047,10 @@ namespace AssistantTax
             #endregion
 
             // Month 0 is caught later by IsValidDay's month >= 1 check. Day 30 of month 12 passes
-            // only when IsLeapYear(_year) is true, e.g. 1404/12/30.
+            // only when IsLeapYear(_year) is true, e.g. 1403/12/30. Miladi dates skip this rule.
             if (_month > 12)
                 return false;
-            else if (!clsUtDateTime.IsLeapYear(_year) && (_day == 30) && (_month == 12))
+            else if (CalendarType == EnCalendarType.Shamsi && !clsUtDateTime.IsLeapYear(_year) && (_day == 30) && (_month == 12))
                 return false;
 
             // For Miladi, 31-day months follow GetMiladiMonth31Day. All other months are capped at
@@ -1505,7 +1506,7 @@ namespace AssistantTax
                 if (string.IsNullOrEmpty(curDate) || string.IsNullOrEmpty(curTime))
                     return DateTime.Now;
 
-                DateTime dateCurrTime = clsUtDateTime.ShamsiToMiladi(curDate + " " + clsUtDateTime.correctSaat(curTime));
+                DateTime dateCurrTime = clsUtDateTime.ShamsiToMiladi(curDate, clsUtDateTime.correctSaat(curTime));
                 return dateCurrTime.AddDays(day).AddHours(hour).AddMinutes(minute);
             }
             catch
@@ -1532,8 +1533,8 @@ namespace AssistantTax
                 if (string.IsNullOrEmpty(curDate) || string.IsNullOrEmpty(curTime))
                     return DateTime.Now.Subtract(DateTime.Now);
 
-                DateTime dateCurrTime = clsUtDateTime.ShamsiToMiladi(curDate + " " + clsUtDateTime.correctSaat(curTime));
-                DateTime dateOldTime = clsUtDateTime.ShamsiToMiladi(oldDate + " " + clsUtDateTime.correctSaat(oldTime));
+                DateTime dateCurrTime = clsUtDateTime.ShamsiToMiladi(curDate, clsUtDateTime.correctSaat(curTime));
+                DateTime dateOldTime = clsUtDateTime.ShamsiToMiladi(oldDate, clsUtDateTime.correctSaat(oldTime));
                 return dateCurrTime.Subtract(dateOldTime);
             }
             catch
@@ -1590,9 +1591,9 @@ namespace AssistantTax
             // Returned for empty input and for text that cannot be parsed.
             TimeSpan _tsInvalidTime = Tools_D_A.pixzjj7pVY("0:0:0");
 
-            // TimeParse is an extension on string, and the input goes through correctSaat before
-            // parsing.
-            s = clsUtDateTime.correctSaat(s);
+            // TimeParse is an extension on string, and non-empty input goes through correctSaat
+            // before parsing; empty input keeps the invalid-time value, not correctSaat's "-4".
+            s = string.IsNullOrEmpty(s) ? s : clsUtDateTime.correctSaat(s);
 
             if (!string.IsNullOrEmpty(s))
                 try
