@@ -31,12 +31,10 @@ namespace AssistantTax.F_DBContext.F_Invoice
         public List<InvoiceDto> GetListInvoiceDto(string Taxid, decimal serial, decimal kh_for, decimal factor)
         {
 
-            var header = new InvoiceDtoService.clsViewInvoiceHeader();
-            var body = new List<InvoiceDtoService.clsViewInvoiceBody>();
-            (header, body) = GetEntityHeaderInvoice(kh_for, factor);
+            var (header, body) = GetEntityHeaderInvoice(kh_for, factor);
             // Each call returns exactly one InvoiceDto, so callers always get a list with a single
             // element.
-            var retList = new List<InvoiceDto>()
+            return new List<InvoiceDto>()
             {
                 new InvoiceDto
                 {
@@ -83,8 +81,6 @@ namespace AssistantTax.F_DBContext.F_Invoice
                     body = Mapper.Map<List<InvoiceBodyDto>>(body),
                 }
             };
-
-            return retList;
         }
         private (clsViewInvoiceHeader clsViewInvoiceHeader,List<clsViewInvoiceBody> clsViewInvoiceBodies)  GetEntityHeaderInvoice(decimal kh_for, decimal factor)
         {
@@ -254,19 +250,19 @@ namespace AssistantTax.F_DBContext.F_Invoice
         #endregion
         #region Private function
         /// <summary>
-        /// متن تاریخ صورتحساب: تاریخ شمسی d به صورت yyyy/MM/dd، و با a = 1 همراه با ساعت f
+        /// متن تاریخ صورتحساب: تاریخ شمسی date به صورت yyyy/MM/dd، و با withTime = 1 همراه با ساعت time
         /// </summary>
-        private string GetInvoiceDate(int a,string d,string f)
+        private string GetInvoiceDate(int withTime,string date,string time)
         {
-            var text = ToShamsiDate(ToDateTime(d));
-            return a == 1 && !string.IsNullOrWhiteSpace(f) ? $"{text} {f}" : text;
+            var text = ToShamsiDate(ToDateTime(date));
+            return withTime == 1 && !string.IsNullOrWhiteSpace(time) ? $"{text} {time}" : text;
         }
         /// <summary>
-        /// فی ریالی (در فاکتور ارزی، فی f ضربدر نرخ ارز o) و مقدار d گرد شده به a رقم اعشار کالا
+        /// فی ریالی (در فاکتور ارزی، فی fee ضربدر نرخ ارز exchangeRate) و مقدار amount گرد شده به decimals رقم اعشار کالا
         /// </summary>
-        private (decimal, double) GetInvoiceSumPriceRial(int a,decimal d,decimal f,decimal o)
+        private (decimal, double) GetInvoiceSumPriceRial(int decimals,decimal amount,decimal fee,decimal exchangeRate)
         {
-            return (o > 0 ? f * o : f, (double)Math.Round(d, a));
+            return (exchangeRate > 0 ? fee * exchangeRate : fee, (double)Math.Round(amount, decimals));
         }
         #endregion
         #region Entity

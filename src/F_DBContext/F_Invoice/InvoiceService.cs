@@ -58,8 +58,8 @@ namespace AssistantTax.F_DBContext.F_Invoice
                     factor = r.FactorHeader.factor,
                     kh_for = r.FactorHeader.kh_for,
                     NameTitle = r.NameTitle,
-                    Indatim = SerialNumberNewUniqueIDFull(r.FactorHeader.date, r.FactorHeader.DataTimeCreate),
-                    Indati2m = SerialNumberNewIDFull(r.FactorHeader.DataTimeCreate),
+                    Indatim = ToUnixTimeMilliseconds(r.FactorHeader.date, r.FactorHeader.DataTimeCreate),
+                    Indati2m = ToUnixTimeMilliseconds(r.FactorHeader.DataTimeCreate),
                     Taxid = r.FactorHeaderGovTax?.TaxBillID,
                     GovTaxUID = r.FactorHeaderGovTax?.TaxBillUID,
                     FactorHeaderGovTaxID = r.FactorHeaderGovTax?.ID ?? 0,
@@ -72,22 +72,18 @@ namespace AssistantTax.F_DBContext.F_Invoice
         #endregion
 
         /// <summary>
-        /// تبدیل شماره سریال به عدد
-        /// تاریخ شمسی a (yyyy/MM/dd) با ساعت d، به میلی‌ثانیه از 1970
+        /// تاریخ شمسی date (yyyy/MM/dd) با ساعت time، به میلی‌ثانیه از 1970
         /// </summary>
-        private long SerialNumberNewUniqueIDFull(string a, DateTime? d)
+        private long ToUnixTimeMilliseconds(string date, DateTime? time)
         {
-            return SerialNumberNewIDFull(InvoiceDtoService.ToDateTime(a) + (d?.TimeOfDay ?? TimeSpan.Zero));
+            return ToUnixTimeMilliseconds(InvoiceDtoService.ToDateTime(date) + (time?.TimeOfDay ?? TimeSpan.Zero));
         }
         /// <summary>
-        /// تبدیل شماره سریال به عدد
-        /// زمان a به میلی‌ثانیه از 1970
+        /// زمان dateTime به میلی‌ثانیه از 1970
         /// </summary>
-        private long SerialNumberNewIDFull(DateTime? a)
+        private long ToUnixTimeMilliseconds(DateTime? dateTime)
         {
-            {
-                return a.HasValue ? new DateTimeOffset(a.Value).ToUnixTimeMilliseconds() : 0;
-            }
+            return dateTime.HasValue ? new DateTimeOffset(dateTime.Value).ToUnixTimeMilliseconds() : 0;
         }
     }
 }
