@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Linq;
 using static AssistantTax.clsUtDateTime;
 using AssistantTax.F_DBContext;
-using System.Runtime.CompilerServices;
 
 namespace AssistantTax
 {
@@ -19,7 +18,6 @@ namespace AssistantTax
         /// <param name="CalendarType"></param>
         /// <param name="ServerDate"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string pjts(EnCalendarType CalendarType, Boolean ServerDate = true)
         {
             DateTime _currDate = DateTime.Now;
@@ -47,19 +45,16 @@ namespace AssistantTax
         /// </summary>
         /// <param name="_context"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime GetServerDate(DBContext _context)
         {
             // CurrentDateTime() yields a date-time. When the query yields no row, FirstOrDefault
             // returns DateTime.MinValue instead of throwing.
             return _context._objectContext.CreateQuery<DateTime>("CurrentDateTime()").AsEnumerable().FirstOrDefault();
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime GetServerDate()
         {
             return DateTime.Now;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime GetServerDateDifTime(string time)
         {
             DateTime datetime = DateTime.Now;
@@ -71,18 +66,15 @@ namespace AssistantTax
                 return timeTSPAN;
             return datetime;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetServerTime(bool full = false)
         {
             return DateTime.Now.ToString(!full ? "HH:mm" : "HH:mm:ss");
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetCurrYar(EnCalendarType CalendarType)
         {
             return AssistantTax.clsUtDateTime.GetYar(AssistantTax.clsUtDateTime.correctDate(CalendarType, Convert.ToString(DateTime.Now)));
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetCurrMonth(EnCalendarType CalendarType)
         {
             return AssistantTax.clsUtDateTime.GetMonth(AssistantTax.clsUtDateTime.correctDate(CalendarType, Convert.ToString(DateTime.Now)));

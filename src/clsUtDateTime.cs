@@ -57,7 +57,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="date">تاریخ شمسی استاندارد</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetYearMonth(string date)
         {
             int _shYear = GetYar(date);
@@ -71,7 +70,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="date">تاریخ شمسی</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetYar(string date)
         {
             // Null or empty gives 0. Non-numeric text in the first four characters throws
@@ -83,7 +81,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date">تاریخ شمسی</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetYearString(string Date)
         {
             return GetYar(Date);
@@ -93,7 +90,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="yearNumber"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string getYearText(int yearNumber)
         {
             return ArrYearText[yearNumber - 1];
@@ -103,7 +99,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Year"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetYearName(int Year)
         {
             string yearText = "";
@@ -127,7 +122,6 @@ namespace AssistantTax
             }
             return yearText;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static string FlipDateParts(string date, int format)
         {
             // Reverses the order of the first three slash-separated parts: "1402/03/07" becomes
@@ -140,7 +134,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="mahNumber"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool isMah31Roozeh(int mahNumber)
         {
             for (int i = 1; i <= 6; i++)
@@ -155,7 +148,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="year">سال</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsLeapYear(int year)
         {
             // && binds tighter than ||, so this is three alternatives, and the year >= 0 guard
@@ -169,7 +161,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="year">سال</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsLeapYearMiladi(int year)
         {
             // Gregorian rule: 1900 is not a leap year, 2000 is.
@@ -181,7 +172,6 @@ namespace AssistantTax
         /// <param name="Date"></param>
         /// <param name="newYear"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ReplaceYear(string Date, int newYear)
         {
             // Keeps everything from index 4 on, so newYear needs four digits to keep the
@@ -195,7 +185,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date">تاریخ شمسی</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetMonthString(string Date)
         {
             return GetMonth(Date);
@@ -205,7 +194,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="date">تاریخ شمسی</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static byte GetMonth(string date)
         {
             // Null or empty gives 0. Values above 255 or non-digits make Convert.ToByte throw.
@@ -215,7 +203,6 @@ namespace AssistantTax
         /// بازگشت لیست ماه های شمسی
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> getListMonth()
         {
             var l_listMonth = new List<string>();
@@ -237,7 +224,6 @@ namespace AssistantTax
         /// بازگشت ماه های شمسی
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Dictionary<int, string> getDicMonth()
         {
             // Keys 1 to 12 match the numbers returned by GetMonth.
@@ -262,7 +248,6 @@ namespace AssistantTax
         /// <param name="monthNumber"></param>
         /// <param name="WithM"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string getMonthName(int monthNumber, bool WithM = true)
         {
             string _monthName = "";
@@ -339,7 +324,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Mont"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetMontName(int Mont)
         {
             return clsUtDateTime.getMonthName(Mont, false);
@@ -351,7 +335,6 @@ namespace AssistantTax
         /// <param name="StrDate"></param>
         /// <param name="countMonth"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string AddMonth(EnCalendarType CalendarType, string StrDate, int countMonth = 1)
         {
             int currMonth = GetMonth(StrDate);
@@ -368,7 +351,6 @@ namespace AssistantTax
         /// <param name="CurrentMonth"></param>
         /// <param name="countMonth"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int AddMonth(int CurrentMonth, int countMonth)
         {
             // Only one wrap is applied and the year never changes: 11 + 3 gives 2, while 5 + 20
@@ -380,7 +362,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="M"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool GetMiladiMonth31Day(int M)
         {
             // Below 8, odd months are 31 days long; from 8 on, even months are (~M & 1 is 1 for
@@ -393,7 +374,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="month"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsShamsiMonth31Days(int month)
         {
             return (month <= 6);
@@ -403,7 +383,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetMonthDay(string Date)
         {
             // Five characters from index 5: "1402/03/07" gives "03/07".
@@ -416,7 +395,6 @@ namespace AssistantTax
         /// <param name="year"></param>
         /// <param name="month"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsMonth31Days(EnCalendarType calendarType, int year, int month)
         {
             if (calendarType == EnCalendarType.Miladi)
@@ -432,7 +410,6 @@ namespace AssistantTax
         /// <param name="month"></param>
         /// <param name="day"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsValidDay(EnCalendarType calendarType, int year, int month, int day)
         {
             // The month upper bound is not checked here. isCorrectDate rejects months above 12
@@ -444,7 +421,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetMaxDayInMonth(string date)
         {
             return GetMaxDayInMonth(GetMonth(date), GetYar(date));
@@ -455,7 +431,6 @@ namespace AssistantTax
         /// <param name="Month"></param>
         /// <param name="year"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetMaxDayInMonth(int Month, int year)
         {
             // A non-positive month or year gives 0. Otherwise the method probes whether day 31
@@ -475,7 +450,6 @@ namespace AssistantTax
         /// <param name="date1"></param>
         /// <param name="date2"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetDifferenceMonth(EnCalendarType CalendarType, string date1, string date2)
         {
             // Integer division by 30: 59 days give 1 and 60 give 2. The result is never negative
@@ -490,7 +464,6 @@ namespace AssistantTax
         /// <param name="countDay"></param>
         /// <param name="withDefault"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string AddDay(EnCalendarType CalendarType, string StrDate, int countDay = 1, bool withDefault = false)
         {
             int currDay = GetDay(StrDate);
@@ -513,7 +486,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date">تاریخ شمسی</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetDayString(string Date)
         {
             return GetDay(Date);
@@ -523,7 +495,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="date">تاریخ شمسی</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static byte GetDay(string date)
         {
             // Unlike GetYar and GetMonth, there is no null or empty guard here.
@@ -534,13 +505,11 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Day"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetDayName(int Day)
         {
             // Day is one-based.
             return ArrDayText[Day - 1];
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsNotZeroOrOne(int value)
         {
             return value != 0 && value != 1;
@@ -553,7 +522,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="dt">تاریخ</param>
         /// <returns>عدد روز هفته</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int DOW(DateTime dt)
         {
             return WeekDay(dt.DayOfWeek);
@@ -563,7 +531,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int Dow(string Date)
         {
             // An invalid Shamsi date gives 0, outside the 1-7 range of valid days.
@@ -576,7 +543,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="NumberDay"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetNameWeekDay(int NumberDay)
         {
             return WeekMap[NumberDay];
@@ -586,7 +552,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string weekDay(DateTime date)
         {
             // This overload uses the raw enum value, Sunday = 0 to Saturday = 6, not the Saturday
@@ -598,7 +563,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string weekDay(string Date)
         {
             if (!clsUtDateTime.isCorrectDate(EnCalendarType.Shamsi, Date))
@@ -612,7 +576,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int WeekDay(DateTime date)
         {
             return WeekDay(date.DayOfWeek);
@@ -622,7 +585,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="EDayOfWeek"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int WeekDay(DayOfWeek EDayOfWeek)
         {
             // Maps the week so that it starts on Saturday (1) and ends on Friday (7). The trailing
@@ -650,7 +612,6 @@ namespace AssistantTax
         /// بازگشت فارسی روزهای هفته
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static Dictionary<DayOfWeek, string> GetPersianWeekDay()
         {
             // A new dictionary on every call, so callers may change it without affecting others.
@@ -674,7 +635,6 @@ namespace AssistantTax
         /// <param name="LastDate"></param>
         /// <param name="CalendarType"></param>
         /// <param name="Date"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void GetFirstLastDateOfWeekDay(out string FirstDate, out string LastDate, EnCalendarType CalendarType, string Date)
         {
             if (!clsUtDateTime.isCorrectDate(CalendarType, Date))
@@ -698,7 +658,6 @@ namespace AssistantTax
         /// بازگشت تاریخ و زمان جاری
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime GetCurrentDateTime()
         {
             return DateTime.Now;
@@ -708,7 +667,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="date">روز و ماه</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime GetDateTime(string date)
         {
             // The current Gregorian year and "/" are prefixed to the argument. The string returned
@@ -721,7 +679,6 @@ namespace AssistantTax
         /// <param name="CalendarType"></param>
         /// <param name="CurrDate"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetPersianDate(EnCalendarType CalendarType, DateTime CurrDate)
         {
             if (CalendarType == EnCalendarType.Miladi)
@@ -736,12 +693,10 @@ namespace AssistantTax
         /// </summary>
         /// <param name="CalendarType"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetCurrPersianDate(EnCalendarType CalendarType)
         {
             return GetPersianDate(CalendarType, DateTime.Now);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetCorrectedDate(string date)
         {
             // Pads one-character month and day parts: "1402/3/7" becomes "1402/03/07". Null, empty
@@ -766,7 +721,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="CalendarType"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetCurrPersianAlphaDate(EnCalendarType CalendarType)
         {
             return GetYar(GetCorrectedDate(GetPersianDate(CalendarType, DateTime.Now))).ToString() + " , " + getMonthName(GetMonth(GetCorrectedDate(GetPersianDate(CalendarType, DateTime.Now))), false) + " , " + Tools_D_A.FormatNumber(GetDay(GetCorrectedDate(GetPersianDate(CalendarType, DateTime.Now))));
@@ -777,7 +731,6 @@ namespace AssistantTax
         /// <param name="CalendarType"></param>
         /// <param name="st"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string correctDate(EnCalendarType CalendarType, string st)
         {
             //اگر رشته نال و یا خالی بود
@@ -812,7 +765,6 @@ namespace AssistantTax
         /// <param name="StrDate">تاریخ شمسی</param>
         /// <param name="strTime">زمان</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime ShamsiToMiladi(string StrDate, string strTime = "")
         {
             // With no time given, each call appends the current clock time, so the result is not
@@ -831,7 +783,6 @@ namespace AssistantTax
         /// <param name="StrDate">تاریخ شمسی</param>
         /// <param name="Time">زمان</param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime ShamsiToMiladi(string StrDate, TimeSpan Time)
         {
             // The "hh\:mm" format keeps only hours and minutes of the day part: 1.02:30:15 becomes
@@ -844,7 +795,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="StrDate"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime MiladiToDateDime(string StrDate)
         {
             // With AdjustToUniversal, a string carrying an offset is converted to UTC.
@@ -859,7 +809,6 @@ namespace AssistantTax
         /// <param name="Montn"></param>
         /// <param name="Day"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string createDate(EnCalendarType CalendarType, int Year, int Montn, int Day)
         {
             return Tools_D_A.FormatNumber(Year, 4) + "/" + Tools_D_A.FormatNumber(Montn, 2) + "/" + Tools_D_A.FormatNumber(Day, 2);
@@ -871,7 +820,6 @@ namespace AssistantTax
         /// <param name="CalendarType"></param>
         /// <param name="S"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string TarikhBeHoroof(EnCalendarType CalendarType, string S)
         {
             // isCorrectDate runs first and rejects null, so the later checks see a non-null
@@ -942,7 +890,6 @@ namespace AssistantTax
         /// <param name="_dd_1"></param>
         /// <param name="_dd_2"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ted_ruuz(EnCalendarType CalendarType, string _dd_1, string _dd_2)
         {
             // The long day count is narrowed to int.
@@ -955,7 +902,6 @@ namespace AssistantTax
         /// <param name="_dd_1"></param>
         /// <param name="_dd_2"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static long ted_ruuz_Long(EnCalendarType CalendarType, string _dd_1, string _dd_2)
         {
             // Signed result, date2 minus date1, negative when _dd_2 is earlier. The cast truncates
@@ -965,7 +911,6 @@ namespace AssistantTax
 
             return (long)((ShamsiToMiladi(_dd_2) - ShamsiToMiladi(_dd_1)).TotalDays);
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetDifferenceDays(EnCalendarType CalendarType, string date1, string date2, bool WithDay = false)
         {
             if (CalendarType == EnCalendarType.Miladi)
@@ -980,7 +925,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="dt"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string pjts(string dt)
         {
             // Returns today's Shamsi date through clsDBDateTime.pjts.
@@ -992,7 +936,6 @@ namespace AssistantTax
         /// <param name="CalendarType"></param>
         /// <param name="StrDate"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string checkDate(EnCalendarType CalendarType, string StrDate)
         {
             // Empty input, or input that makes Tools_D_A.Convert throw, gives 1400/01/01.
@@ -1017,7 +960,6 @@ namespace AssistantTax
         /// <param name="CalendarType"></param>
         /// <param name="Date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool isCorrectDate(EnCalendarType CalendarType, string Date)
         {
             if (string.IsNullOrEmpty(Date))
@@ -1063,7 +1005,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="txt"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string ReverseDate(string txt)
         {
             // Reverses characters, not parts: "1402/03/07" becomes "70/30/2041". Null or empty
@@ -1105,7 +1046,6 @@ namespace AssistantTax
         /// <param name="Year"></param>
         /// <param name="Month"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetLastDateOfMonth(int Year, int Month)
         {
             // The day count follows the Shamsi rule of GetMaxDayInMonth and is 0 when the month or
@@ -1119,7 +1059,6 @@ namespace AssistantTax
         /// <param name="Year"></param>
         /// <param name="Month"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetFirstDateOfMonth(int Year, int Month)
         {
             return Tools_D_A.FormatNumber(Year, 4) + "/" + Tools_D_A.FormatNumber(Month) + "/01";
@@ -1131,7 +1070,6 @@ namespace AssistantTax
         /// <param name="LastDate"></param>
         /// <param name="CalendarType"></param>
         /// <param name="Date"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void GetFirstLastDateOfMonth(out string FirstDate, out string LastDate, EnCalendarType CalendarType, string Date)
         {
             int Year;
@@ -1158,7 +1096,6 @@ namespace AssistantTax
         /// بازگشت ساعت پارسی
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetCurrPersianTime()
         {
             return GetCurrPersianTime(DateTime.Now);
@@ -1168,7 +1105,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="thisDate"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetCurrPersianTime(DateTime thisDate)
         {
             // ":" in a custom format is the current culture's time separator. HH is the 24-hour
@@ -1182,7 +1118,6 @@ namespace AssistantTax
         /// <param name="ShowMiliSecond"></param>
         /// <param name="ShowSecond"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetCorrectedTime(string Time, bool ShowMiliSecond, bool ShowSecond = true)
         {
             string newTime = Time;
@@ -1241,7 +1176,6 @@ namespace AssistantTax
         /// <param name="st"></param>
         /// <param name="LenSaat"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string correctSaat(string st, int LenSaat)
         {
             // Null or empty input returns the marker "-4" instead of a time.
@@ -1259,7 +1193,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="num"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string correctSaat(string num)
         {
             return correctSaat(num, 5);
@@ -1271,7 +1204,6 @@ namespace AssistantTax
         /// <param name="Time1"></param>
         /// <param name="Time2"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static double GetDifferenceTime(EnCalendarType CalendarType, string Time1, string Time2)
         {
             if (string.IsNullOrEmpty(Time1) || string.IsNullOrEmpty(Time2))
@@ -1283,7 +1215,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetHourString(string Date)
         {
             // Fixed positions in "HH:mm:ss.fff": hour at 0-1, minute at 3-4, second at 6-7 and
@@ -1295,7 +1226,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetMinuteString(string Date)
         {
             return Convert.ToInt32(Tools_D_A.GetSubString(Date, 3, 2));
@@ -1305,7 +1235,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetSecondString(string Date)
         {
             return Convert.ToInt32(Tools_D_A.GetSubString(Date, 6, 2));
@@ -1315,7 +1244,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static int GetmillisecondString(string Date)
         {
             return Convert.ToInt32(Tools_D_A.GetSubString(Date, 9, 3));
@@ -1329,7 +1257,6 @@ namespace AssistantTax
         /// <param name="CurrentDate"></param>
         /// <param name="CurrentTime"></param>
         /// <param name="WithAddDifference"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void convertUnixTimeTOPersian(EnCalendarType CalendarType, long date, out string CurrentDate, out string CurrentTime, bool WithAddDifference)
         {
             // The argument is milliseconds since 1970-01-01. WithAddDifference adds a fixed 3.5
@@ -1348,26 +1275,22 @@ namespace AssistantTax
         /// <param name="CurrentTime"></param>
         /// <param name="WithAddDifference"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static long convertPersianTOUnixTime(string CurrentDate, string CurrentTime, bool WithAddDifference)
         {
             // An invalid date makes ShamsiToMiladi return the current time, so the result is then
             // the milliseconds of now.
             return (long)ShamsiToMiladi(CurrentDate, CurrentTime).AddDays(0).AddHours(WithAddDifference ? 3.5 : 0).Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static long ToUnixTimeMilliseconds(string DateFactor, DateTime? datetime)
         {
             // Adds a fixed 3 hours 30 minutes before measuring from 1970-01-01.
             return (long)ShamsiToMiladi(DateFactor, datetime).AddDays(0).AddHours(3).AddMinutes(30).Subtract(new DateTime(1970, 1, 1)).TotalMilliseconds;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime ShamsiToMiladi(string DateFactor, DateTime? datetime)
         {
             // The time of day comes from the clock, truncated to the minute by the "HH:mm" format.
             return ShamsiToMiladi(DateFactor, GetCurrPersianTime(DateTime.Now.AddSeconds(-DateTime.Now.Second)));
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static long ToUnixTimeMilliseconds(DateTime? datetime)
         {
             if (datetime.HasValue)
@@ -1381,7 +1304,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="date"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static long ToUnixTimeDay(string date)
         {
             // ShamsiToMiladi appends the current clock time, so this is not the start of the day.
@@ -1389,7 +1311,6 @@ namespace AssistantTax
             TimeSpan spa = ShamsiToMiladi(date).AddHours(3).AddMinutes(30).Subtract(new DateTime(1970, 1, 1));
             return (long)spa.TotalMilliseconds;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static long ToUnixTimeDay(DateTime? datetime)
         {
             if (datetime.HasValue)
@@ -1403,7 +1324,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="CurrDate"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetPersianDate(DateTime? CurrDate)
         {
             // CurrDate.Value throws InvalidOperationException when CurrDate is null.
@@ -1415,7 +1335,6 @@ namespace AssistantTax
         /// <param name="Mseage"></param>
         /// <param name="beforeTimeSpan"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static TimeSpan createTimeList(string Mseage, TimeSpan beforeTimeSpan)
         {
             // Elapsed time since Gregorian 1400-01-01, used as a monotonic-looking reference. The
@@ -1457,7 +1376,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="Mseage"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static TimeSpan createTimeList(string Mseage)
         {
             var _currTimeSpan = (DateTime.Now - new DateTime(1400, 1, 1));
@@ -1467,7 +1385,6 @@ namespace AssistantTax
         /// <summary>
         /// پاک کردن پیام ها
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void ClearTimeMessage()
         {
             TimeLineMan.Clear();
@@ -1476,14 +1393,12 @@ namespace AssistantTax
         /// بازگشت پیام های ثبت شده برای time span
         /// </summary>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static List<string> GetTimeMessage()
         {
             // Returns the live list, not a copy, so ClearTimeMessage empties what the caller
             // holds.
             return TimeLineMan;
         }
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static void RunTestCommand()
         {
         }
@@ -1497,7 +1412,6 @@ namespace AssistantTax
         /// <param name="hour"></param>
         /// <param name="minute"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static DateTime AddTime(string curDate, string curTime, int day, int hour, int minute)
         {
             // Empty input or any exception yields the current local time.
@@ -1522,7 +1436,6 @@ namespace AssistantTax
         /// <param name="oldDate"></param>
         /// <param name="oldTime"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static TimeSpan SubtractTime(string curDate, string curTime, string oldDate, string oldTime)
         {
             try
@@ -1554,7 +1467,6 @@ namespace AssistantTax
         /// <param name="sumDay"></param>
         /// <param name="sumHour"></param>
         /// <param name="sumMinute"></param>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void SumTime(int oldDay, int oldHour, int oldMinute, int newDay, int newHour, int newMinute, ref int sumDay, ref int sumHour, ref int sumMinute)
         {
             // At most one carry per unit: minutes 50 + 45 = 95 become hour + 1 and 35. Two
@@ -1585,7 +1497,6 @@ namespace AssistantTax
         /// </summary>
         /// <param name="s"></param>
         /// <returns></returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static TimeSpan TimeParse(this string s)
         {
             // Returned for empty input and for text that cannot be parsed.

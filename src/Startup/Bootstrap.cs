@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Microsoft.Extensions.DependencyInjection;
-using System.Runtime.CompilerServices;
 using System.Threading;
 using AssistantTax;
 using AssistantTax.Dto;
@@ -21,7 +20,6 @@ namespace Startup
         /// <summary>
         ///  The main entry point for the application.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [STAThread]
         static void Main(string[] args)
         {
@@ -59,7 +57,6 @@ namespace Startup
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static IServiceCollection ConfigureServices(IServiceCollection services)
         {
             var mapper = new MapperConfiguration(cfg =>
@@ -75,13 +72,11 @@ namespace Startup
             return services;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
             ShowError(e.ExceptionObject as Exception);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void OnThreadException(object sender, ThreadExceptionEventArgs e)
         {
             ShowError(e.Exception);
