@@ -33,10 +33,10 @@ namespace AssistantTax
             // Only one of the two branches runs, so the result is either the clock time or the
             // date. The time has no zero padding and starts with a newline: 9:05 gives "9:5".
             if (!ServerDate)
-                result = $"{(string.Concat("\n زمان سرور : ", _currDate.Hour, ":", _currDate.Minute))}";
+                result = string.Concat("\n زمان سرور : ", _currDate.Hour, ":", _currDate.Minute);
 
             if (ServerDate)
-                result = $"{(string.Concat(_currPersianDate))}";
+                result = _currPersianDate;
 
             return result;
         }

@@ -1026,7 +1026,7 @@ namespace AssistantTax
         public static string GetDateMiladiString(DateTime d)
         {
             StringBuilder strDebugbuilder = new StringBuilder();
-            string strCloseMsgBox = null;
+            string dateText = null;
             // Debug.WriteLine is compiled only in builds that define DEBUG. The result has no zero
             // padding: 2023-03-07 gives "2023/3/7".
             strDebugbuilder.AppendLine(new StackTrace(true).GetFrame(0).GetMethod().Name);
@@ -1034,11 +1034,11 @@ namespace AssistantTax
             Debug.Indent();
             Debug.WriteLine(strDebugbuilder.ToString());
             {
-                strCloseMsgBox = $"{ d.Year.ToString() }/{ d.Month.ToString() }/{ d.Day.ToString() }";
+                dateText = $"{ d.Year.ToString() }/{ d.Month.ToString() }/{ d.Day.ToString() }";
 
                 Debug.Unindent();
             }
-            return strCloseMsgBox;
+            return dateText;
         }
         /// <summary>
         /// بازگشت آخرین تاریخ ماه بی گفته
@@ -1123,37 +1123,37 @@ namespace AssistantTax
             string newTime = Time;
             if (!string.IsNullOrEmpty(Time))
             {
-                var a = Time.Split(':');
+                var parts = Time.Split(':');
                 bool IsAMPM = false;
                 // AM/PM is detected only at the end of the third part with a leading space, e.g.
                 // "9:05:07 PM".
-                if (a.Length > 2 && !string.IsNullOrEmpty(a[2]))
-                    IsAMPM = a[2].EndsWith(" PM") || a[2].EndsWith(" AM") || a[2].EndsWith(" pm") || a[2].EndsWith(" am");
+                if (parts.Length > 2 && !string.IsNullOrEmpty(parts[2]))
+                    IsAMPM = parts[2].EndsWith(" PM") || parts[2].EndsWith(" AM") || parts[2].EndsWith(" pm") || parts[2].EndsWith(" am");
 
                 // Strings with fewer than three parts, such as "9:05", are returned unchanged.
-                if (a.Length <= 2)
+                if (parts.Length <= 2)
                 {
                     return Time;
                 }
 
                 // Pads one-character parts: "9:5:7" becomes "09:05:07". A third part with an AM/PM
                 // suffix, such as "7 PM", is longer than one character and stays as it is.
-                if (a[0].Length <= 1)
-                    a[0] = Convert.ToInt32(a[0]).ToString("#00");
-                if (a[1].Length <= 1)
-                    a[1] = Convert.ToInt32(a[1]).ToString("#00");
-                if (a[2].Length <= 1)
-                    a[2] = Convert.ToInt32(a[2]).ToString("#00");
+                if (parts[0].Length <= 1)
+                    parts[0] = Convert.ToInt32(parts[0]).ToString("#00");
+                if (parts[1].Length <= 1)
+                    parts[1] = Convert.ToInt32(parts[1]).ToString("#00");
+                if (parts[2].Length <= 1)
+                    parts[2] = Convert.ToInt32(parts[2]).ToString("#00");
 
-                newTime = $"{a[0]}:{a[1]}:{a[2]}";
+                newTime = $"{parts[0]}:{parts[1]}:{parts[2]}";
 
-                // Milliseconds need a fourth part; without one, a[3] throws
+                // Milliseconds need a fourth part; without one, parts[3] throws
                 // IndexOutOfRangeException.
                 if (ShowMiliSecond)
-                    newTime += $":{a[3]}";
+                    newTime += $":{parts[3]}";
                 if (IsAMPM && ShowSecond)
                 {
-                    newTime += " " + a[2].Substring(a[2].Length - 2, 2);
+                    newTime += " " + parts[2].Substring(parts[2].Length - 2, 2);
                     newTime = clsUtDateTime.correctSaat(newTime, 8);
                 }
                 else
@@ -1163,9 +1163,9 @@ namespace AssistantTax
                 // suffix when present.
                 if (!ShowSecond)
                 {
-                    newTime = $"{a[0]}:{a[1]}";
+                    newTime = $"{parts[0]}:{parts[1]}";
                     if (IsAMPM)
-                        newTime += " " + a[2].Substring(a[2].Length - 2, 2);
+                        newTime += " " + parts[2].Substring(parts[2].Length - 2, 2);
                 }
             }
             return newTime;
@@ -1340,14 +1340,14 @@ namespace AssistantTax
             // Elapsed time since Gregorian 1400-01-01, used as a monotonic-looking reference. The
             // value returned is meant to be passed back as beforeTimeSpan on the next call.
             var _currTimeSpan = (DateTime.Now - new DateTime(1400, 1, 1));
-            string abcdef = "";
+            string tickText = "";
             TimeSpan timeSpan = TimeSpan.FromTicks(0);
             if (_currTimeSpan.TotalSeconds > 0)
             {
                 // The delta is measured against the reference from the previous call. Passing
                 // TimeSpan.Zero makes the delta equal the whole elapsed time.
                 timeSpan = (_currTimeSpan - beforeTimeSpan);
-                abcdef = "\nTic : " + timeSpan.Ticks;
+                tickText = "\nTic : " + timeSpan.Ticks;
             }
 
             // The log is reset when the delta is zero and the message contains one of two
@@ -1361,13 +1361,13 @@ namespace AssistantTax
                 TimeLineMan = new List<string>();
 
                 if (_currTimeSpan.TotalSeconds > 0)
-                    TimeLineMan.Add("مشکل فاصله زمانی\n" + Mseage + "\nTotalMilliseconds : " + _currTimeSpan.TotalMilliseconds + ("\nزمان قبل : " + beforeTimeSpan + "\n... ...") + abcdef);
+                    TimeLineMan.Add("مشکل فاصله زمانی\n" + Mseage + "\nTotalMilliseconds : " + _currTimeSpan.TotalMilliseconds + ("\nزمان قبل : " + beforeTimeSpan + "\n... ...") + tickText);
             }
 
             // An entry is added only for a positive delta. A beforeTimeSpan later than now adds
             // nothing and returns a negative span.
             if (timeSpan.Ticks > 0)
-                TimeLineMan.Add(Mseage + "\nTotalMilliseconds : " + _currTimeSpan.TotalMilliseconds + ("\nزمان قبل : " + beforeTimeSpan + "\n... ...") + abcdef);
+                TimeLineMan.Add(Mseage + "\nTotalMilliseconds : " + _currTimeSpan.TotalMilliseconds + ("\nزمان قبل : " + beforeTimeSpan + "\n... ...") + tickText);
 
             return timeSpan;
         }
