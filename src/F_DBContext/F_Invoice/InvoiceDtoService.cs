@@ -150,8 +150,8 @@ namespace AssistantTax.F_DBContext.F_Invoice
                 Tocv = body.Sum(p => p.Sscv),
             };
             header.DateTimeFactor = ToDateTime(h.date);
-            header.Indatim = new DateTimeOffset(header.DateTimeFactor + h.DataTimeCreate.TimeOfDay).ToUnixTimeMilliseconds();
-            header.Indati2m = new DateTimeOffset(h.DataTimeCreate).ToUnixTimeMilliseconds();
+            header.Indatim = InvoiceService.ToUnixTimeMilliseconds(h.date, h.DataTimeCreate);
+            header.Indati2m = InvoiceService.ToUnixTimeMilliseconds(h.DataTimeCreate);
             header.Tbill = header.Tadis + header.Tvam + header.Todam;
             return (header, body);
         }

@@ -74,14 +74,14 @@ namespace AssistantTax.F_DBContext.F_Invoice
         /// <summary>
         /// تاریخ شمسی date (yyyy/MM/dd) با ساعت time، به میلی‌ثانیه از 1970
         /// </summary>
-        private long ToUnixTimeMilliseconds(string date, DateTime? time)
+        internal static long ToUnixTimeMilliseconds(string date, DateTime? time)
         {
             return ToUnixTimeMilliseconds(InvoiceDtoService.ToDateTime(date) + (time?.TimeOfDay ?? TimeSpan.Zero));
         }
         /// <summary>
         /// زمان dateTime به میلی‌ثانیه از 1970
         /// </summary>
-        private long ToUnixTimeMilliseconds(DateTime? dateTime)
+        internal static long ToUnixTimeMilliseconds(DateTime? dateTime)
         {
             return dateTime.HasValue ? new DateTimeOffset(dateTime.Value).ToUnixTimeMilliseconds() : 0;
         }
